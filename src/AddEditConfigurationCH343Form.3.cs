@@ -1118,7 +1118,7 @@ namespace GSM_NBIoT_Module
                                                 CommandsList,
                                                 configurationType, modemConfigScript);
 
-                        ConfigurationItem.setDefaultHostSettingsAttr(getBaseHostDNSReqEnumByIndex(DefaultHostSettingsAttrCmbBox.SelectedIndex));
+                        ConfigurationItem.setDefaultHostSettingsAttr((ConfigurationFW.BaseHostDNSReq)getBaseHostDNSReqEnumByIndex(DefaultHostSettingsAttrCmbBox.SelectedIndex));
 
                         ConfigurationItem.setListenPort((ushort)ListenPortValue);
                         ConfigurationItem.setAPN_Name(APN_Name[0]);
@@ -1235,7 +1235,7 @@ namespace GSM_NBIoT_Module
             }
             configuration.setOpenCPUCommandList(CommandsList);
 
-            configuration.setDefaultHostSettingsAttr(getBaseHostDNSReqEnumByIndex(DefaultHostSettingsAttrCmbBox.SelectedIndex));
+            configuration.setDefaultHostSettingsAttr((ConfigurationFW.BaseHostDNSReq)getBaseHostDNSReqEnumByIndex(DefaultHostSettingsAttrCmbBox.SelectedIndex));
 
             configuration.setListenPort((ushort)ListenPortValue);
             configuration.setAPN_Name(APN_Name[0]);

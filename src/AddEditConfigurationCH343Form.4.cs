@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using GSM_NBIoT_Module.classes.Common;
 using GSM_NBIoT_Module.classes.controllerOnBoard.Configuration;
 using GSM_NBIoT_Module.classes.modemConfig;
-using GSM_NBIoT_Module.classes.telecomOperators;
 
 namespace GSM_NBIoT_Module
 {

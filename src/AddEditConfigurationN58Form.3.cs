@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using GSM_NBIoT_Module.classes.controllerOnBoard.Configuration;
-using GSM_NBIoT_Module.classes.controllerOnBoard.Constants;
 using GSM_NBIoT_Module.classes.modemConfig;
 using GSM_NBIoT_Module.classes.Common;
 

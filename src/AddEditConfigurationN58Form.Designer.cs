@@ -1,7 +1,5 @@
-using GSM_NBIoT_Module.classes.config;
 using GSM_NBIoT_Module.classes.controllerOnBoard.Configuration;
 using GSM_NBIoT_Module.classes.modemConfig;
-using GSM_NBIoT_Module.classes.tools;
 using System.ComponentModel;
 using System.Windows.Forms;
 

@@ -4,7 +4,6 @@ using GSM_NBIoT_Module.classes.controllerOnBoard.Configuration;
 using System.IO;
 using System.Linq;
 using GSM_NBIoT_Module.classes.Common;
-using GSM_NBIoT_Module.classes.controllerOnBoard.forms;
 
 namespace GSM_NBIoT_Module
 {

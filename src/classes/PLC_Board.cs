@@ -32,6 +32,10 @@ namespace GSM_NBIoT_Module.classes {
             this.pathToFirmware_BL = pathToFirmware_BL;
             this.configuration = configuration;
             this.userParams = userParams;
+            // Subscribed once here: subscribing for each tried file would repeat every line and
+            // progress step of a later file once for each file skipped before it.
+            controller_PLC.ReflashProgressChanged_Event += delegate (int val) { flasher_ReflashProgressChanged(val); };
+            controller_PLC.ReflashLogAdded_Event += delegate (string str, bool addTS, bool writeAlsoIntoMegaFile) { flasher_ReflashLogAdded(str, addTS, writeAlsoIntoMegaFile); };
         }
 
 
@@ -113,8 +117,6 @@ namespace GSM_NBIoT_Module.classes {
 
                             controller_PLC.setConfiguration(configuration);
 
-                            controller_PLC.ReflashProgressChanged_Event += delegate (int val) { flasher_ReflashProgressChanged(val); };
-                            controller_PLC.ReflashLogAdded_Event += delegate (string str, bool addTS, bool writeAlsoIntoMegaFile) { flasher_ReflashLogAdded(str, addTS, writeAlsoIntoMegaFile); };
                             controller_PLC.reflashModule(file, pathToFirmware_BL);
 
                             flasher_ReflashProgressChanged(490);
