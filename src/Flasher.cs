@@ -71,14 +71,9 @@ namespace GSM_NBIoT_Module
         /// </summary>
         private void flashBtn_Click(object sender, EventArgs e)
         {
-            ConfigurationFW configuration = ConfigurationFileStorage.GetConfigurationFileStorageInstanse().getConfigurationFile(configurationCmbBox.Text);
-            if (configuration == null)
-            {
-                exceptionDialog("Не выбрана конфигурация");
-                return;
-            }
             try
             {
+                ConfigurationFW configuration = ConfigurationFileStorage.GetConfigurationFileStorageInstanse().getConfigurationFile(configurationCmbBox.Text);
                 firmwareWriteStart.Restart();
                 new PLC_Board(Path.Combine(Directory.GetCurrentDirectory(), DIR_MKFW_PLC, configuration.getFwForMKName_PLC()),
                               Path.Combine(Directory.GetCurrentDirectory(), DIR_BLFW, configuration.getFwForBLName()),
