@@ -89,11 +89,8 @@ namespace GSM_NBIoT_Module.Tests
         {
             Ui.Run(() =>
             {
-                new Flasher().Show();
-                ConfigurationFrame frame = new ConfigurationFrame();
-                frame.Show();
-                Form form = Dialogs.Open(type, frame, new ConfigurationFW(), true);
-                Dialogs.Fill(form, type, "Офис");
+                ConfigurationFrame frame = Dialogs.ShowList();
+                Form form = Dialogs.OpenFilled(type, frame, "Офис");
                 switch (mistake)
                 {
                     case "name": Dialogs.Set(form, type, "ConfigNameTxtBx", "   "); break;
@@ -115,7 +112,6 @@ namespace GSM_NBIoT_Module.Tests
                     case "domain too long": Dialogs.Set(form, type, "domenNameTxtBox", "\"" + new string('a', 29) + "\""); break;
                     case "listen port 0": Dialogs.Set(form, type, "portListenTxtBx", "0"); break;
                     case "forbidden base protocol":
-                        Form pppForm = form;
                         ConfigurationFW ppp = new ConfigurationFW();
                         ppp.setBaseProtocol(ConfigurationFW.APNProtocol.pPP);
                         form.Dispose();
@@ -153,9 +149,7 @@ namespace GSM_NBIoT_Module.Tests
         {
             Ui.Run(() =>
             {
-                new Flasher().Show();
-                ConfigurationFrame frame = new ConfigurationFrame();
-                frame.Show();
+                ConfigurationFrame frame = Dialogs.ShowList();
                 ConfigurationFW office = Dialogs.Add(type, frame, "Офис");
                 Ui.Messages.Clear();
 
@@ -208,11 +202,8 @@ namespace GSM_NBIoT_Module.Tests
         {
             Ui.Run(() =>
             {
-                new Flasher().Show();
-                ConfigurationFrame frame = new ConfigurationFrame();
-                frame.Show();
-                Form form = Dialogs.Open(type, frame, new ConfigurationFW(), true);
-                Dialogs.Fill(form, type, "Офис");
+                ConfigurationFrame frame = Dialogs.ShowList();
+                Form form = Dialogs.OpenFilled(type, frame, "Офис");
                 DataGridView grid = Dialogs.Get<DataGridView>(form, type, "g4CommnadsdtGrdView");
                 Button delete = Dialogs.Get<Button>(form, type, "deleteConfCommnadG4");
                 Assert.False(delete.Enabled);
@@ -282,9 +273,7 @@ namespace GSM_NBIoT_Module.Tests
         {
             Ui.Run(() =>
             {
-                new Flasher().Show();
-                ConfigurationFrame frame = new ConfigurationFrame();
-                frame.Show();
+                ConfigurationFrame frame = Dialogs.ShowList();
                 ConfigurationFW office = Dialogs.Add(type, frame, "Офис");
                 Directory.CreateDirectory(Path.Combine(Ui.WorkDir, Flasher.DIR_MODEMCONFIG));
                 string file = Path.Combine(Ui.WorkDir, Flasher.DIR_MODEMCONFIG, "script.dat");
@@ -326,9 +315,7 @@ namespace GSM_NBIoT_Module.Tests
         {
             Ui.Run(() =>
             {
-                new Flasher().Show();
-                ConfigurationFrame frame = new ConfigurationFrame();
-                frame.Show();
+                ConfigurationFrame frame = Dialogs.ShowList();
                 Form form = Dialogs.Open(type, frame, new ConfigurationFW(), true);
                 Ui.Choose("OK");
                 Dialogs.Click(form, type, "pathToFW_MK_N58Btn");
@@ -351,11 +338,8 @@ namespace GSM_NBIoT_Module.Tests
         {
             Ui.Run(() =>
             {
-                new Flasher().Show();
-                ConfigurationFrame frame = new ConfigurationFrame();
-                frame.Show();
-                Form form = Dialogs.Open(type, frame, new ConfigurationFW(), true);
-                Dialogs.Fill(form, type, "Офис");
+                ConfigurationFrame frame = Dialogs.ShowList();
+                Form form = Dialogs.OpenFilled(type, frame, "Офис");
                 Func<string, ComboBox> combo = name => Dialogs.Get<ComboBox>(form, type, name);
                 Func<string, bool> enabled = name => Dialogs.Get<Control>(form, type, name).Enabled;
                 Action<string, int> choose = (name, index) =>
@@ -423,11 +407,8 @@ namespace GSM_NBIoT_Module.Tests
         {
             Ui.Run(() =>
             {
-                new Flasher().Show();
-                ConfigurationFrame frame = new ConfigurationFrame();
-                frame.Show();
-                Form form = Dialogs.Open(type, frame, new ConfigurationFW(), true);
-                Dialogs.Fill(form, type, "Офис");
+                ConfigurationFrame frame = Dialogs.ShowList();
+                Form form = Dialogs.OpenFilled(type, frame, "Офис");
                 TextBox address = Dialogs.Get<TextBox>(form, type, "domenNameTxtBox");
                 Func<string, RadioButton> radio = name => Dialogs.Get<RadioButton>(form, type, name);
 

@@ -32,6 +32,23 @@ namespace GSM_NBIoT_Module.Tests
             Ui.Click(form, Name(type, n58Name));
         }
 
+        /// <summary>Shows the main window and the configuration list, as "Конфигурации" does.</summary>
+        public static ConfigurationFrame ShowList()
+        {
+            new Flasher().Show();
+            ConfigurationFrame frame = new ConfigurationFrame();
+            frame.Show();
+            return frame;
+        }
+
+        /// <summary>A new dialog of that type with every field that a save needs filled in.</summary>
+        public static Form OpenFilled(string type, ConfigurationFrame frame, string name)
+        {
+            Form form = Open(type, frame, new ConfigurationFW(), true);
+            Fill(form, type, name);
+            return form;
+        }
+
         /// <summary>Opens the dialog of that type from a shown configuration list.</summary>
         public static Form Open(string type, ConfigurationFrame frame, ConfigurationFW configuration, bool newConfiguration)
         {
@@ -58,8 +75,7 @@ namespace GSM_NBIoT_Module.Tests
         /// <summary>Stores a valid configuration through a new dialog, as "add" does.</summary>
         public static ConfigurationFW Add(string type, ConfigurationFrame frame, string name)
         {
-            Form form = Open(type, frame, new ConfigurationFW(), true);
-            Fill(form, type, name);
+            Form form = OpenFilled(type, frame, name);
             Ui.Answer(DialogResult.Yes);
             Click(form, type, "saveEditsBtn");
             return Ui.Storage.getConfigurationFile(name);

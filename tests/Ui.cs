@@ -58,6 +58,10 @@ namespace GSM_NBIoT_Module.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             thread.Join();
+            // Fonts left to the finalizer until the process exits crash libgdiplus at times
+            // ("double free" in fontconfig), so the windows' fonts are finalized here.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             if (error != null) throw new Exception(error.Message, error);
         }
 
@@ -146,13 +150,6 @@ namespace GSM_NBIoT_Module.Tests
         public static void Raise(Control control, string onMethod, EventArgs args)
         {
             control.GetType().GetMethod(onMethod, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
-        }
-
-        /// <summary>Lets timers and pending window messages run for a while.</summary>
-        public static void Pump(int milliseconds = 200)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
         }
 
         public static ConfigurationFileStorage Storage
