@@ -718,6 +718,7 @@ namespace GSM_NBIoT_Module
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question,MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
                 configuration.ModemConfigScript = null;
+                modemConfigScript = null;
                 deleteConfigurationScriptBtn.Enabled = false;
                 configurationScriptTxtBx.Clear();
                 pathToConfigScriptTxtBx.Clear();

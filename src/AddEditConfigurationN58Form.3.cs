@@ -771,9 +771,10 @@ namespace GSM_NBIoT_Module
             if (MessageBox.Show("Удалить скрипт конфигурации?", "Удаление скрипта", 
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
-                // Clears the script held by the configuration, then the buttons and text boxes
-                // that show it.
+                // Clears the script held by the configuration and the one loaded in this dialog,
+                // then the buttons and text boxes that show it.
                 configuration.ModemConfigScript = null;
+                modemConfigScript = null;
                 deleteConfigurationScriptBtn.Enabled = false;
                 configurationScriptTxtBx.Clear();
                 pathToConfigScriptTxtBx.Clear();

@@ -305,6 +305,14 @@ namespace GSM_NBIoT_Module.Tests
                 Assert.False(Dialogs.Get<Button>(form, type, "deleteConfigurationScriptBtn").Enabled);
                 Dialogs.Click(form, type, "saveEditsBtn");
                 Assert.Null(office.ModemConfigScript);
+
+                form = Dialogs.Open(type, frame, office, false);
+                Ui.Choose("Open", file);
+                Dialogs.Click(form, type, "pathToConfigScript_Btn");
+                Ui.Answer(DialogResult.Yes);
+                Dialogs.Click(form, type, "deleteConfigurationScriptBtn");
+                Dialogs.Click(form, type, "saveEditsBtn");
+                Assert.Null(office.ModemConfigScript);
             });
         }
 
