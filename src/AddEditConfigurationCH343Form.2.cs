@@ -378,9 +378,7 @@ namespace GSM_NBIoT_Module
                 fbd.ShowNewFolderButton = false;
                 if (fbd.ShowDialog() == DialogResult.OK)
                 {
-                    // GetFileNameWithoutExtension also cuts a folder name at its last dot. For
-                    // example, a folder named "FW_A.01" is stored as "FW_A".
-                    pathToFW_MK_CH343txtBx.Text = Path.GetFileNameWithoutExtension(fbd.SelectedPath);
+                    pathToFW_MK_CH343txtBx.Text = Path.GetFileName(fbd.SelectedPath);
                 }
             }
         }

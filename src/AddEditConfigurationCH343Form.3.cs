@@ -1114,7 +1114,7 @@ namespace GSM_NBIoT_Module
                         // this branch writes to `configuration`.
                         ConfigurationFW ConfigurationItem = new ConfigurationFW(ConfigNamestr, (ushort)Port,
                                                 sel_byte, DomenName, DomenName_Byte,
-                                                pathToFW_MK_CH343txtBx.Text, pathToFW_OpenCPUTxtBx.Text, usrPasswordTxtBox.Text,
+                                                pathToFW_MK_CH343txtBx.Text, pathToFW_OpenCPUTxtBx.Text, usrPassword,
                                                 CommandsList,
                                                 configurationType, modemConfigScript);
 

@@ -327,20 +327,19 @@ namespace GSM_NBIoT_Module
         {
             ComboBox comboBox = (ComboBox)sender;
             e.DrawBackground();
-            Color color = Color.Gray;
             Brush brush = Brushes.Black;
             // The grayed indices here must match those rejected in
             // BaseProtocolCmbBox_SelectionChangeCommitted.
             switch (e.Index)
             {
                 case 0:
-                    e.Graphics.FillRectangle(new SolidBrush(color), e.Bounds);
+                    e.Graphics.FillRectangle(Brushes.Gray, e.Bounds);
                     break;
                 case 2:
-                    e.Graphics.FillRectangle(new SolidBrush(color), e.Bounds);
+                    e.Graphics.FillRectangle(Brushes.Gray, e.Bounds);
                     break;
                 case 4:
-                    e.Graphics.FillRectangle(new SolidBrush(color), e.Bounds);
+                    e.Graphics.FillRectangle(Brushes.Gray, e.Bounds);
                     break;
                 default: break;
             }
@@ -357,18 +356,17 @@ namespace GSM_NBIoT_Module
         {
             ComboBox comboBox = (ComboBox)sender;
             e.DrawBackground();
-            Color color = Color.Gray;
             Brush brush = Brushes.Black;
             int index = e.Index;
             // The grayed indices here must match those rejected in
             // NBIoTProtocolCmbBox_SelectionChangeCommitted. Index 0 stays selectable here.
             if (index == 2)
             {
-                e.Graphics.FillRectangle(new SolidBrush(color), e.Bounds);
+                e.Graphics.FillRectangle(Brushes.Gray, e.Bounds);
             }
             else if(index == 4)
             {
-                e.Graphics.FillRectangle(new SolidBrush(color), e.Bounds);
+                e.Graphics.FillRectangle(Brushes.Gray, e.Bounds);
             }
 
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
@@ -535,13 +533,14 @@ namespace GSM_NBIoT_Module
                     //Проверка на корректность выбранного файла
                     try
                     {
-                        modemConfigScript = FileWorker.Read(openFileDialog.FileName, FileMode.OpenOrCreate) as ModemConfigScript;
+                        modemConfigScript = (ModemConfigScript)FileWorker.Read(openFileDialog.FileName, FileMode.OpenOrCreate);
                         // Delete is enabled only after the file has been read.
                         deleteConfigurationScriptBtn.Enabled = true;
                     }
-                    catch (InvalidCastException)
+                    catch (Exception ex) when (ex is InvalidCastException || ex is System.Runtime.Serialization.SerializationException)
                     {
-                        throw new InvalidCastException("Выбранный файл не является файлом для конфигурации модема");
+                        Flasher.exceptionDialog("Выбранный файл не является файлом для конфигурации модема");
+                        return;
                     }
                     //Вывод содержимого файла конфигурации модема
                     FillConfigTxtBox(modemConfigScript);

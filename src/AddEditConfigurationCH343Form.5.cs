@@ -125,6 +125,7 @@ namespace GSM_NBIoT_Module
             } catch (Exception ex)
             {
                 Flasher.addMessageInMainLog("Ошибка считывания данных конфигурации модема.\n" + ex.Message);
+                modemConfig.ComPortEndSession();
                 return null;
             }
             byte[] APN_NameByteArr = new byte[] { };

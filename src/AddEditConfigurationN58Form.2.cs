@@ -61,7 +61,7 @@ namespace GSM_NBIoT_Module
             try
             {
                 // A format failure shows the checker's own message and stops. The trimmed value is
-                // what gets saved on the edit path.
+                // what gets saved.
                 SpellingChecker.TextBoxFormatCheck(usrPassword, "Пароль пользователя");
             }
             catch (Exception exc)
@@ -1124,7 +1124,7 @@ namespace GSM_NBIoT_Module
                                                                         selector, domenName,
                                                                         domenNamebyteArr,
                                                                         pathToFW_MK_N58txtBx.Text,
-                                                                        pathToFW_G4TxtBx.Text, usrPasswordTxtBox.Text,
+                                                                        pathToFW_G4TxtBx.Text, usrPassword,
                                                                         newCommandList,
                                                     configurationType, modemConfigScript);
 

@@ -388,7 +388,6 @@ namespace GSM_NBIoT_Module
         {
             ComboBox cmb = (ComboBox)sender;
             e.DrawBackground();
-            Color myColor = Color.Gray;
             Brush myBrush = Brushes.Black;
             switch (e.Index)
             {
@@ -398,7 +397,7 @@ namespace GSM_NBIoT_Module
                 // sync.
                 case 2:
                 case 4:
-                    e.Graphics.FillRectangle(new SolidBrush(myColor), e.Bounds);
+                    e.Graphics.FillRectangle(Brushes.Gray, e.Bounds);
                     break;
             }
 
@@ -421,7 +420,6 @@ namespace GSM_NBIoT_Module
             ComboBox cmb = (ComboBox)sender;
             e.DrawBackground();
 
-            Color myColor = Color.Gray;
             Brush myBrush = Brushes.Black;
 
             int index = e.Index;
@@ -430,7 +428,7 @@ namespace GSM_NBIoT_Module
             if (index == 2
                 || index == 4)
             {
-                e.Graphics.FillRectangle(new SolidBrush(myColor), e.Bounds);
+                e.Graphics.FillRectangle(Brushes.Gray, e.Bounds);
             }
 
             //this is to avoid the selection of the highlighted color not to be rendered
@@ -613,14 +611,15 @@ namespace GSM_NBIoT_Module
                     pathToConfigScriptTxtBx.Text = Path.GetFileNameWithoutExtension(openFileDialog.FileName);
                     try
                     {
-                        modemConfigScript = FileWorker.Read(openFileDialog.FileName, FileMode.OpenOrCreate) as ModemConfigScript;
+                        modemConfigScript = (ModemConfigScript)FileWorker.Read(openFileDialog.FileName, FileMode.OpenOrCreate);
                         // The delete button is enabled only after a read, so it appears only once
                         // a script has been loaded.
                         deleteConfigurationScriptBtn.Enabled = true;
                     }
-                    catch (InvalidCastException)
+                    catch (Exception ex) when (ex is InvalidCastException || ex is System.Runtime.Serialization.SerializationException)
                     {
-                        throw new InvalidCastException("Выбранный файл не является файлом для конфигурации модема");
+                        Flasher.exceptionDialog("Выбранный файл не является файлом для конфигурации модема");
+                        return;
                     }
                     FillConfigTxtBox(modemConfigScript);
                 }

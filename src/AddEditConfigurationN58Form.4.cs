@@ -141,6 +141,7 @@ namespace GSM_NBIoT_Module
             catch (Exception e)
             {
                 Flasher.addMessageInMainLog("Ошибка считывания данных конфигурации модема.\n" + e.Message);
+                modemCfg.ComPortEndSession();
                 return null;
             }
 

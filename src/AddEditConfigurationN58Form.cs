@@ -327,8 +327,8 @@ namespace GSM_NBIoT_Module
         }
 
         /// <summary>
-        /// Picks a controller firmware folder, but only its last path segment is stored, with
-        /// anything after the last dot removed. For example, "...\fw_1.2" is stored as "fw_1".
+        /// Picks a controller firmware folder, but only its last path segment is stored. For
+        /// example, "...\fw_1.2" is stored as "fw_1.2".
         /// </summary>
         private void pathToFW_MK_N58Btn_Click(object sender, EventArgs e)
         {
@@ -348,7 +348,7 @@ namespace GSM_NBIoT_Module
                 fbd.ShowNewFolderButton = false;
                 if (fbd.ShowDialog() == DialogResult.OK)
                 {
-                    pathToFW_MK_N58txtBx.Text = Path.GetFileNameWithoutExtension(fbd.SelectedPath);
+                    pathToFW_MK_N58txtBx.Text = Path.GetFileName(fbd.SelectedPath);
                 }
             }
         }

@@ -280,6 +280,15 @@ namespace GSM_NBIoT_Module.Tests
                 FileWorker.Write(file, FileMode.Create, new ModemConfigScript(script));
 
                 Form form = Dialogs.Open(type, frame, office, false);
+                string other = Path.Combine(Ui.WorkDir, Flasher.DIR_MODEMCONFIG, "other.dat");
+                foreach (Action write in new Action[] { () => FileWorker.Write(other, FileMode.Create, "текст"), () => File.WriteAllText(other, "текст") })
+                {
+                    write();
+                    Ui.Choose("Open", other);
+                    Dialogs.Click(form, type, "pathToConfigScript_Btn");
+                    Assert.Equal("Выбранный файл не является файлом для конфигурации модема", Ui.Messages.Last());
+                    Assert.False(Dialogs.Get<Button>(form, type, "deleteConfigurationScriptBtn").Enabled);
+                }
                 Ui.Choose("Open", file);
                 Dialogs.Click(form, type, "pathToConfigScript_Btn");
                 Assert.Equal("script", Dialogs.Get<TextBox>(form, type, "pathToConfigScriptTxtBx").Text);
@@ -329,6 +338,11 @@ namespace GSM_NBIoT_Module.Tests
                 Dialogs.Click(form, type, "pathToFW_MK_N58Btn");
                 Assert.Equal("MKFW_" + type, Dialogs.Get<TextBox>(form, type, "pathToFW_MK_N58txtBx").Text);
                 Assert.True(Directory.Exists(Path.Combine(Ui.WorkDir, "MKFW_" + type)));
+                string dotted = Path.Combine(Ui.WorkDir, "MKFW_" + type, "FW_A.01");
+                Directory.CreateDirectory(dotted);
+                Ui.Choose("OK", dotted);
+                Dialogs.Click(form, type, "pathToFW_MK_N58Btn");
+                Assert.Equal("FW_A.01", Dialogs.Get<TextBox>(form, type, "pathToFW_MK_N58txtBx").Text);
 
                 string file = Path.Combine(Ui.WorkDir, moduleFolder, moduleFile);
                 Directory.CreateDirectory(Path.GetDirectoryName(file));

@@ -55,7 +55,7 @@ namespace GSM_NBIoT_Module.Tests
         }
 
         [Fact]
-        public void AMissingFirmwareFolderIsReportedWithoutACrash()
+        public void AMissingFolderOrOneWithoutFirmwareIsReportedWithoutACrash()
         {
             Ui.Run(() =>
             {
@@ -64,6 +64,16 @@ namespace GSM_NBIoT_Module.Tests
                 Assert.Contains("Ошибка прошивки", Ui.Messages.Single());
                 Assert.DoesNotContain("УСПЕШНО", Ui.Get<TextBox>(flasher, "mainLogTxtBx").Text);
                 Assert.False(File.Exists(Path.Combine(Ui.WorkDir, "PLC_flash.bin")));
+
+                string folder = Path.Combine(Ui.WorkDir, Flasher.DIR_MKFW_PLC);
+                Directory.CreateDirectory(folder);
+                File.WriteAllBytes(Path.Combine(folder, "empty.bin"), new byte[0]);
+                Ui.Click(flasher, "flashBtn");
+                Assert.Equal("Ошибка прошивки: В папке " + folder + " нет прошивки микроконтроллера PLC", Ui.Messages.Last());
+                string log = Ui.Get<TextBox>(flasher, "mainLogTxtBx").Text;
+                Assert.Contains("Файл empty.bin не является прошивкой микроконтроллера PLC. Пропуск файла прошивки", log);
+                Assert.DoesNotContain("УСПЕШНО", log);
+                Assert.DoesNotContain("Прошивка микроконтроллера: empty.bin", log);
             });
         }
     }

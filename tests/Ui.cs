@@ -112,13 +112,18 @@ namespace GSM_NBIoT_Module.Tests
         }
 
         /// <summary>
-        /// When a file or folder dialog opens, types the file name (if any) and presses its button.
+        /// When a file or folder dialog opens, types the file name or picks the folder (if any)
+        /// and presses its button.
         /// </summary>
         public static void Choose(string button, string fileName = null)
         {
             When(form => form.GetType().Name == "DialogForm", form =>
             {
-                if (fileName != null)
+                if (Directory.Exists(fileName ?? ""))
+                {
+                    Get<FolderBrowserDialog>(form, "owner").SelectedPath = fileName;
+                }
+                else if (fileName != null)
                 {
                     form.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = fileName;
                 }

@@ -78,9 +78,10 @@ namespace GSM_NBIoT_Module.classes {
 
         public override void Reflash(bool multi = false)
         {
-            // Stays empty when no controller path is given or no .bin file exists, and the summary
-            // then shows an empty name.
+            // Stays empty when no controller path is given, and the summary then shows an empty
+            // name.
             string firmwareName = "";
+            bool firmwareWritten = false;
 
             addMessageInMainLogWithoutTime("=======================================================================");
             addMessageInMainLogWithoutTime("=======================================================================");
@@ -125,6 +126,7 @@ namespace GSM_NBIoT_Module.classes {
                             addMessageInMainLog("Время перепрошивки микроконтроллера: " + Flasher.parseMlsInMMssMls(stopWatch2.ElapsedMilliseconds) + Environment.NewLine);
                             // Stop after the first image that was written, so no second image
                             // overwrites it.
+                            firmwareWritten = true;
                             break;
 
                         }catch (applicationHelper.exceptions.MKFWDefinitionException ex)
@@ -136,6 +138,10 @@ namespace GSM_NBIoT_Module.classes {
                             Flasher.addProgressFlashMKLogInMainLog();
                             throw;
                         }
+                    }
+                    if (!firmwareWritten)
+                    {
+                        throw new applicationHelper.exceptions.MKFWDefinitionException("В папке " + pathToFirmware_controller + " нет прошивки микроконтроллера PLC");
                     }
                 }
 
