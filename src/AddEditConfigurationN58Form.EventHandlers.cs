@@ -32,7 +32,7 @@ namespace GSM_NBIoT_Module
         {
             if (g4CommnadsdtGrdView.Rows.Count > 0)
             {
-                StringBuilder str = new StringBuilder();
+                StringBuilder text = new StringBuilder();
 
                 foreach (DataGridViewRow row in g4CommnadsdtGrdView.Rows)
                 {
@@ -41,12 +41,12 @@ namespace GSM_NBIoT_Module
                         if (cell.Value != null)
                         {
                             // нужно обязательно добавить символ ";" в конец
-                            str.Append(cell.Value.ToString() + ";" );
+                            text.Append(cell.Value.ToString() + ";" );
                         }
                     }
                 }
                 // помещаем в буфер обмена для будущей вставки в другую таблицу
-                Clipboard.SetDataObject(str.ToString());
+                Clipboard.SetDataObject(text.ToString());
                 ShowToolTip("Команды скопированы в буфер.\nИспользуйте Ctrl+V чтобы получить их", this, 4000);
             }
         }
@@ -102,8 +102,8 @@ namespace GSM_NBIoT_Module
                     {
                         // Commands are stored trimmed and upper-cased, the same as after a cell
                         // edit.
-                        string com = command.Trim().ToUpper();
-                        g4CommnadsdtGrdView.Rows.Add(com);
+                        string trimmedCommand = command.Trim().ToUpper();
+                        g4CommnadsdtGrdView.Rows.Add(trimmedCommand);
                         g4CommandTxtBox.Clear();
                     }
                 }
@@ -308,47 +308,47 @@ namespace GSM_NBIoT_Module
                 NBIoTProtocolCmbBoxIndex[int.Parse(cmb.Tag.ToString())] = cmb.SelectedIndex;
             }
             // выборка элементов для отключения
-            TextBox NBIoTAPN_domenName = this.NBIoTAPN_domenName;
-            ComboBox NBIoTAuthMethodCmbBox = this.NBIoTAuthMethodCmbBox;
+            TextBox NBIoTAPN_TxtBox = this.NBIoTAPN_domenName;
+            ComboBox authCmbBox = this.NBIoTAuthMethodCmbBox;
 
             // Tag is the operator profile number. Values 1 to 5 select that profile's controls,
             // and any other value keeps the unprefixed ones. Tag must parse as an int.
             switch (int.Parse(cmb.Tag.ToString()))
             {
                 case 1: 
-                    NBIoTAPN_domenName = this.OP1NBIoTAPN_domenName;
-                    NBIoTAuthMethodCmbBox = this.OP1NBIoTAuthMethodCmbBox;
+                    NBIoTAPN_TxtBox = this.OP1NBIoTAPN_domenName;
+                    authCmbBox = this.OP1NBIoTAuthMethodCmbBox;
                     break;
                 case 2: 
-                    NBIoTAPN_domenName = this.OP2NBIoTAPN_domenName;
-                    NBIoTAuthMethodCmbBox = this.OP2NBIoTAuthMethodCmbBox;
+                    NBIoTAPN_TxtBox = this.OP2NBIoTAPN_domenName;
+                    authCmbBox = this.OP2NBIoTAuthMethodCmbBox;
                     break;
                 case 3:
-                    NBIoTAPN_domenName = this.OP3NBIoTAPN_domenName;
-                    NBIoTAuthMethodCmbBox = this.OP3NBIoTAuthMethodCmbBox;
+                    NBIoTAPN_TxtBox = this.OP3NBIoTAPN_domenName;
+                    authCmbBox = this.OP3NBIoTAuthMethodCmbBox;
                     break;
                 case 4:
-                    NBIoTAPN_domenName = this.OP4NBIoTAPN_domenName;
-                    NBIoTAuthMethodCmbBox = this.OP4NBIoTAuthMethodCmbBox;
+                    NBIoTAPN_TxtBox = this.OP4NBIoTAPN_domenName;
+                    authCmbBox = this.OP4NBIoTAuthMethodCmbBox;
                     break;
                 case 5:
-                    NBIoTAPN_domenName = this.OP5NBIoTAPN_domenName;
-                    NBIoTAuthMethodCmbBox = this.OP5NBIoTAuthMethodCmbBox;
+                    NBIoTAPN_TxtBox = this.OP5NBIoTAPN_domenName;
+                    authCmbBox = this.OP5NBIoTAuthMethodCmbBox;
                     break;
             }
             // Indices 0, 2 and 4 need no APN. The APN box is disabled and authentication is forced
             // to its first item and locked.
-            NBIoTAPN_domenName.Enabled = !(cmb.SelectedIndex == 0
+            NBIoTAPN_TxtBox.Enabled = !(cmb.SelectedIndex == 0
                                             || cmb.SelectedIndex == 2
                                             || cmb.SelectedIndex == 4);
-            if (!NBIoTAPN_domenName.Enabled)
+            if (!NBIoTAPN_TxtBox.Enabled)
             {
-                NBIoTAuthMethodCmbBox.SelectedIndex = 0;
-                NBIoTAuthMethodCmbBox.Enabled = false;
+                authCmbBox.SelectedIndex = 0;
+                authCmbBox.Enabled = false;
             }
             else
             {
-                NBIoTAuthMethodCmbBox.Enabled = true;
+                authCmbBox.Enabled = true;
             }
         }
         /// <summary>
@@ -477,69 +477,69 @@ namespace GSM_NBIoT_Module
         {
             ComboBox cmb = (ComboBox)sender;
             // выборка элементов для отключения
-            TextBox BaseUserName = this.BaseUserName;
-            TextBox BasePassword = this.BasePassword;
+            TextBox baseUserName_TxtBox = this.BaseUserName;
+            TextBox basePassword_TxtBox = this.BasePassword;
 
             switch (int.Parse(cmb.Tag.ToString()))
             {
                 case 1:
-                    BaseUserName = this.OP1BaseUserName;
-                    BasePassword = this.OP1BasePassword;
+                    baseUserName_TxtBox = this.OP1BaseUserName;
+                    basePassword_TxtBox = this.OP1BasePassword;
                     break;
                 case 2: 
-                    BaseUserName = this.OP2BaseUserName;
-                    BasePassword = this.OP2BasePassword;
+                    baseUserName_TxtBox = this.OP2BaseUserName;
+                    basePassword_TxtBox = this.OP2BasePassword;
                     break;
                 case 3:
-                    BaseUserName = this.OP3BaseUserName;
-                    BasePassword = this.OP3BasePassword;
+                    baseUserName_TxtBox = this.OP3BaseUserName;
+                    basePassword_TxtBox = this.OP3BasePassword;
                     break;
                 case 4:
-                    BaseUserName = this.OP4BaseUserName;
-                    BasePassword = this.OP4BasePassword;
+                    baseUserName_TxtBox = this.OP4BaseUserName;
+                    basePassword_TxtBox = this.OP4BasePassword;
                     break;
                 case 5:
-                    BaseUserName = this.OP5BaseUserName;
-                    BasePassword = this.OP5BasePassword;
+                    baseUserName_TxtBox = this.OP5BaseUserName;
+                    basePassword_TxtBox = this.OP5BasePassword;
                     break;
             }
             // The first authentication item means no credentials, so the user name and password
             // boxes are enabled for every other item.
-            BaseUserName.Enabled = BasePassword.Enabled = cmb.SelectedIndex != 0;
+            baseUserName_TxtBox.Enabled = basePassword_TxtBox.Enabled = cmb.SelectedIndex != 0;
         }
         private void NBIoTAuthMethodCmbBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             ComboBox cmb = (ComboBox)sender;
             // выборка элементов для отключения
-            TextBox NBIoTUserName = this.NBIoTUserName;
-            TextBox NBIoTPassword = this.NBIoTPassword;
+            TextBox NBIoTUserName_TxtBox = this.NBIoTUserName;
+            TextBox NBIoTPassword_TxtBox = this.NBIoTPassword;
 
             switch (int.Parse(cmb.Tag.ToString()))
             {
                 case 1:
-                    NBIoTUserName = this.OP1NBIoTUserName;
-                    NBIoTPassword = this.OP1NBIoTPassword;
+                    NBIoTUserName_TxtBox = this.OP1NBIoTUserName;
+                    NBIoTPassword_TxtBox = this.OP1NBIoTPassword;
                     break;
                 case 2:
-                    NBIoTUserName = this.OP2NBIoTUserName;
-                    NBIoTPassword = this.OP2NBIoTPassword;
+                    NBIoTUserName_TxtBox = this.OP2NBIoTUserName;
+                    NBIoTPassword_TxtBox = this.OP2NBIoTPassword;
                     break;
                 case 3:
-                    NBIoTUserName = this.OP3NBIoTUserName;
-                    NBIoTPassword = this.OP3NBIoTPassword;
+                    NBIoTUserName_TxtBox = this.OP3NBIoTUserName;
+                    NBIoTPassword_TxtBox = this.OP3NBIoTPassword;
                     break;
                 case 4:
-                    NBIoTUserName = this.OP4NBIoTUserName;
-                    NBIoTPassword = this.OP4NBIoTPassword;
+                    NBIoTUserName_TxtBox = this.OP4NBIoTUserName;
+                    NBIoTPassword_TxtBox = this.OP4NBIoTPassword;
                     break;
                 case 5:
-                    NBIoTUserName = this.OP5NBIoTUserName;
-                    NBIoTPassword = this.OP5NBIoTPassword;
+                    NBIoTUserName_TxtBox = this.OP5NBIoTUserName;
+                    NBIoTPassword_TxtBox = this.OP5NBIoTPassword;
                     break;
             }
             // Same rule as for the base server: index 0 disables the NBIoT user name and password
             // boxes.
-            NBIoTUserName.Enabled = NBIoTPassword.Enabled = cmb.SelectedIndex != 0;
+            NBIoTUserName_TxtBox.Enabled = NBIoTPassword_TxtBox.Enabled = cmb.SelectedIndex != 0;
         }
 
         /// <summary>
@@ -594,14 +594,14 @@ namespace GSM_NBIoT_Module
         private void pathToConfigScript_Btn_Click(object sender, EventArgs e)
         {
             // The folder is created first so the dialog can open in it even on first use.
-            var currentDirectory = Path.Combine(Directory.GetCurrentDirectory(), DIR_MODEMCONFIG);
-            if (!Directory.Exists(currentDirectory))
+            var path = Path.Combine(Directory.GetCurrentDirectory(), DIR_MODEMCONFIG);
+            if (!Directory.Exists(path))
             {
-                Directory.CreateDirectory(currentDirectory);
+                Directory.CreateDirectory(path);
             }
             using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
-                openFileDialog.InitialDirectory = currentDirectory;
+                openFileDialog.InitialDirectory = path;
                 openFileDialog.Filter = "dat (*.dat*)|*.dat*";
                 openFileDialog.FilterIndex = 1;
                 openFileDialog.RestoreDirectory = true;
@@ -639,8 +639,7 @@ namespace GSM_NBIoT_Module
             {
                 if (!string.IsNullOrEmpty(lines[i])) 
                 {
-                    string line = lines[i];
-                    switch (line)
+                    switch (lines[i])
                     {
                         case "Настройка пользовательских серверов":
                             configurationScriptTxtBx.AppendText("1. Настройка пользовательских серверов" + Environment.NewLine);
@@ -661,34 +660,34 @@ namespace GSM_NBIoT_Module
                                     i--;
                                     break;
                                 }
-                                var tmp = lines[i].Split(',');
+                                var serverParams = lines[i].Split(',');
                                 // A format field containing "EMPTY" marks an unset server. Only
                                 // its number is printed and the remaining fields are not read.
-                                if (tmp[1].Contains("EMPTY"))
+                                if (serverParams[1].Contains("EMPTY"))
                                 {
-                                    configurationScriptTxtBx.AppendText($"\t1.{i} Настройки сервера №{tmp[0]}: не заданы{Environment.NewLine}");
+                                    configurationScriptTxtBx.AppendText($"\t1.{i} Настройки сервера №{serverParams[0]}: не заданы{Environment.NewLine}");
                                     continue;
                                 }
-                                configurationScriptTxtBx.AppendText($"\t1.{i} Параметры сервера №{tmp[0]}:{Environment.NewLine}");
-                                configurationScriptTxtBx.AppendText("\t\tФормат адреса: " + tmp[1] + Environment.NewLine);
-                                configurationScriptTxtBx.AppendText("\t\tАдрес: " + tmp[2] + Environment.NewLine);
-                                configurationScriptTxtBx.AppendText("\t\tПорт: " + tmp[3] + Environment.NewLine);
+                                configurationScriptTxtBx.AppendText($"\t1.{i} Параметры сервера №{serverParams[0]}:{Environment.NewLine}");
+                                configurationScriptTxtBx.AppendText("\t\tФормат адреса: " + serverParams[1] + Environment.NewLine);
+                                configurationScriptTxtBx.AppendText("\t\tАдрес: " + serverParams[2] + Environment.NewLine);
+                                configurationScriptTxtBx.AppendText("\t\tПорт: " + serverParams[3] + Environment.NewLine);
                                 bool isAvailableReceive;
                                 // If the text does not parse as a bool, isAvailableReceive stays
                                 // false and is shown as "Нет".
-                                bool.TryParse(tmp[4], out isAvailableReceive);
+                                bool.TryParse(serverParams[4], out isAvailableReceive);
                                 configurationScriptTxtBx.AppendText("\t\tГотовность к прозрачной пересылке: " + (isAvailableReceive ? "Да" : "Нет") + Environment.NewLine);
                                 // The sixth field is optional, so the DNS line is printed only
                                 // when the split yields more than five parts.
-                                if (tmp.Length > 5)
-                                    configurationScriptTxtBx.AppendText("\t\tDNS-запросы: " + tmp[5] + Environment.NewLine);
+                                if (serverParams.Length > 5)
+                                    configurationScriptTxtBx.AppendText("\t\tDNS-запросы: " + serverParams[5] + Environment.NewLine);
                             }
                             break;
                         case "Параметры инициализации связи":
                             configurationScriptTxtBx.AppendText("2. Параметры инициализации связи" + Environment.NewLine);
                             while (++i < lines.Length)
                             {
-                                string[] baddress = { "2.1. Периодичность инициации сеансов связи с серверами",
+                                string[] communication_init_params_1 = { "2.1. Периодичность инициации сеансов связи с серверами",
                                                         "2.2. Периодичность инициации сеансов связи с базовым сервером",
                                                         "2.3. Время ожидания ответа сервера",
                                                         "2.4. Количество попыток связи с сервером",
@@ -703,24 +702,24 @@ namespace GSM_NBIoT_Module
                                 }
                                 // Only the text between the first and second '-' is shown as the
                                 // value.
-                                var tmp = lines[i].Split('-');
+                                var lineParts = lines[i].Split('-');
                                 // Both "  :  :" and an empty value count as not set.
-                                if (string.Equals(tmp[1], "  :  :") || string.IsNullOrEmpty(tmp[1]))
+                                if (string.Equals(lineParts[1], "  :  :") || string.IsNullOrEmpty(lineParts[1]))
                                 {
                                     
                                     // Label index i - 6 assumes this header is on line 5. Line 6
                                     // then maps to item 2.1 and line 12 to item 2.7.
-                                    configurationScriptTxtBx.AppendText("\t" + baddress[i - 6] + ":" + Environment.NewLine + "\t\tне задано" + Environment.NewLine);
+                                    configurationScriptTxtBx.AppendText("\t" + communication_init_params_1[i - 6] + ":" + Environment.NewLine + "\t\tне задано" + Environment.NewLine);
                                 }
                                 else
-                                    configurationScriptTxtBx.AppendText("\t" + baddress[i - 6] + ":" + Environment.NewLine + "\t\t" + tmp[1] + Environment.NewLine);
+                                    configurationScriptTxtBx.AppendText("\t" + communication_init_params_1[i - 6] + ":" + Environment.NewLine + "\t\t" + lineParts[1] + Environment.NewLine);
                             }
                             break;
                         case "Настройки входящего соединения":
                             configurationScriptTxtBx.AppendText("3. Настройки входящего соединения" + Environment.NewLine);
                             while (++i < lines.Length)
                             {
-                                string[] saddress = { "3.1. Порт входящего соединения",
+                                string[] income_connection = { "3.1. Порт входящего соединения",
                                                         "3.2. Ключ перевода соединения из прозрачного режима в MOST",
                                                         "3.3. Приоритет типа IP-адреса сервера"
                                                     };
@@ -729,15 +728,15 @@ namespace GSM_NBIoT_Module
                                     i--;
                                     break;
                                 }
-                                var tmp = lines[i].Split('-');
-                                if (string.IsNullOrEmpty(tmp[1]))
+                                var lineParts = lines[i].Split('-');
+                                if (string.IsNullOrEmpty(lineParts[1]))
                                 {
                                     // Label index i - 14 assumes this header is on line 13. Lines
                                     // 14 to 16 map to items 3.1 to 3.3.
-                                    configurationScriptTxtBx.AppendText("\t" + saddress[i - 14] + ":" + Environment.NewLine + "\t\tне задано" + Environment.NewLine);
+                                    configurationScriptTxtBx.AppendText("\t" + income_connection[i - 14] + ":" + Environment.NewLine + "\t\tне задано" + Environment.NewLine);
                                 }
                                 else
-                                    configurationScriptTxtBx.AppendText("\t" + saddress[i - 14] + ":" + Environment.NewLine + "\t\t" + tmp[1] + Environment.NewLine);
+                                    configurationScriptTxtBx.AppendText("\t" + income_connection[i - 14] + ":" + Environment.NewLine + "\t\t" + lineParts[1] + Environment.NewLine);
                             }
                             break;
                         case "Настройки предпочтения технологии радиодоступа":
@@ -747,16 +746,16 @@ namespace GSM_NBIoT_Module
                             // 18 and 19 map to 4.1 and 4.2.
                             while (++i < lines.Length)
                             {
-                                string[] raddress = { "4.1. Предпочтение технологии радиодоступа",
+                                string[] radio_technology_preference = { "4.1. Предпочтение технологии радиодоступа",
                                                         "4.2. Предпочтение технологии радиодоступа из APN-строки"
                                                     };
-                                var tmp = lines[i].Split('-');
-                                if (string.IsNullOrEmpty(tmp[1]))
+                                var lineParts = lines[i].Split('-');
+                                if (string.IsNullOrEmpty(lineParts[1]))
                                 {
-                                    configurationScriptTxtBx.AppendText("\t" + raddress[i - 18] + ":" + Environment.NewLine + "\t\tне задано" + Environment.NewLine);
+                                    configurationScriptTxtBx.AppendText("\t" + radio_technology_preference[i - 18] + ":" + Environment.NewLine + "\t\tне задано" + Environment.NewLine);
                                 }
                                 else
-                                    configurationScriptTxtBx.AppendText("\t" + raddress[i - 18] + ":" + Environment.NewLine + "\t\t" + tmp[1] + Environment.NewLine);
+                                    configurationScriptTxtBx.AppendText("\t" + radio_technology_preference[i - 18] + ":" + Environment.NewLine + "\t\t" + lineParts[1] + Environment.NewLine);
                             }
                             break;
                     }

@@ -18,22 +18,20 @@ namespace GSM_NBIoT_Module
         /// </summary>
         public ConfigurationFW readModemConfiguration(Form form = null)
         {
-            string configurationNameString;
             string baseDnsReqStr;
             byte serverAddressTypeSelector;
             string serverAddress;
             byte[] serverAddressBytes;
             BaseHostDNSReq dnsState = BaseHostDNSReq.iPv4v6_v4Prio;
-            int serverComPortNum;
+            int port;
             List<string> mainCommands;
-            string configType;
 
             // The session is opened with the password currently typed in the form.
             ModemConfig modemCfg = new ModemConfig(form, usrPasswordTxtBox.Text);
             ConfigurationFW cfg = new ConfigurationFW();
 
             // Base configuration
-            int comPort;
+            int devicePort;
             string bcApn;
             byte[] bcApnByteArr;
             APNProtocol bcProtocol;
@@ -58,10 +56,9 @@ namespace GSM_NBIoT_Module
 
                 // The device port arrives as "ZP" plus a number, so "ZP12" gives 12. This number
                 // decides below whether the context parameters are read at all.
-                comPort = Convert.ToInt32(devParams["ZPORT"].Replace("ZP", ""));
+                devicePort = Convert.ToInt32(devParams["ZPORT"].Replace("ZP", ""));
 
-                configurationNameString = "Last Saved Config";
-                serverComPortNum = Convert.ToInt32(baseServer["PORT"]);
+                port = Convert.ToInt32(baseServer["PORT"]);
                 
                 serverAddress = baseServer["IP"];
 
@@ -122,20 +119,19 @@ namespace GSM_NBIoT_Module
 
                 // This command list is fixed and is not read from the modem.
                 mainCommands = new List<string> { "AT+CFUN=0", "AT+CFUN=1", "AT+CPSMS=0" };
-                configType  = configurationType;
 
                 Dictionary<string, string> devServer = modemCfg.getDefaultServer();
-                int listenerComPort = Convert.ToInt32(devServer["PORT"]);
+                int serverPort = Convert.ToInt32(devServer["PORT"]);
 
-                cfg.setName(configurationNameString);
-                cfg.setPort((ushort)serverComPortNum);
+                cfg.setName("Last Saved Config");
+                cfg.setPort((ushort)port);
                 cfg.setSelector(serverAddressTypeSelector);
                 cfg.setDomenName(serverAddress);
                 cfg.setDomenNameByteArr(serverAddressBytes);
                 cfg.setG4CommandList(mainCommands);
-                cfg.setConfigurationType(configType);
+                cfg.setConfigurationType(configurationType);
                 cfg.setDefaultHostSettingsAttr(dnsState);
-                cfg.setListenPort((ushort)listenerComPort);
+                cfg.setListenPort((ushort)serverPort);
 
             }
             catch (Exception e)
@@ -163,17 +159,17 @@ namespace GSM_NBIoT_Module
 
             // The APN, protocol and authentication of both contexts are read only when the device
             // port exceeds 10. Otherwise none of the context setters run.
-            if (comPort > 10)
+            if (devicePort > 10)
             {
                 try
                 {
                     Dictionary<string, string> baseCntxParams = modemCfg.getBasecontextParams();
-                    string tmp = baseCntxParams["GSMPDP"].Replace("IPV", "");
+                    string bcProtocolStr = baseCntxParams["GSMPDP"].Replace("IPV", "");
                     // An empty GSMPDP value throws here. The catch below then reports it, and the
                     // context fields are left unset.
-                    if (tmp[0] == '4')
+                    if (bcProtocolStr[0] == '4')
                     {
-                        if (tmp.Length > 1)
+                        if (bcProtocolStr.Length > 1)
                         {
                             bcProtocol = APNProtocol.iPv4v6;
                         }
@@ -182,7 +178,7 @@ namespace GSM_NBIoT_Module
                             bcProtocol = APNProtocol.iPv4;
                         }
                     }
-                    else if (tmp[0] == '6')
+                    else if (bcProtocolStr[0] == '6')
                     {
                         bcProtocol = APNProtocol.iPv6;
                     }
@@ -194,19 +190,19 @@ namespace GSM_NBIoT_Module
                         // The first and last characters are dropped before encoding, and then the
                         // APN is trimmed. Login and password below drop the same end characters
                         // but are not trimmed.
-                        string tmpStr = bcApn.Substring(1, bcApn.Length - 2);
-                        bcApnByteArr = System.Text.Encoding.ASCII.GetBytes(tmpStr.Trim());
+                        string bcApnUnquoted = bcApn.Substring(1, bcApn.Length - 2);
+                        bcApnByteArr = System.Text.Encoding.ASCII.GetBytes(bcApnUnquoted.Trim());
                     }
 
-                    string tmpStrBc = baseCntxParams["GSMAUTH"];
+                    string bcAuthStr = baseCntxParams["GSMAUTH"];
                     // The method is chosen by the length of the reply text. Lengths 1 to 3 give
                     // PAP, 4 gives CHAP, and 5 or more give CHAP-or-PAP. An empty value keeps
                     // none.
-                    if (tmpStrBc.Length > 0)
+                    if (bcAuthStr.Length > 0)
                     {
-                        if (tmpStrBc.Length > 3)
+                        if (bcAuthStr.Length > 3)
                         {
-                            if (tmpStrBc.Length > 4)
+                            if (bcAuthStr.Length > 4)
                             {
                                 bcAuthMethod = AuthMethod.cHAPorPAP;
                             }
@@ -234,15 +230,15 @@ namespace GSM_NBIoT_Module
                     }
 
                     // NBIOT - Modem
-                    string tmpNb = baseCntxParams["NBIOTPDP"];
+                    string nbModemProtocolStr = baseCntxParams["NBIOTPDP"];
                     // The NB-IoT context is parsed only when NBIOTPDP is non-empty. Otherwise it
                     // keeps the undefined protocol, empty strings and empty arrays set above.
-                    if (tmpNb.Length > 0)
+                    if (nbModemProtocolStr.Length > 0)
                     {
-                        tmpNb = tmpNb.Replace("IPV", "");
-                        if (tmpNb[0] == '4')
+                        nbModemProtocolStr = nbModemProtocolStr.Replace("IPV", "");
+                        if (nbModemProtocolStr[0] == '4')
                         {
-                            if (tmpNb.Length > 1)
+                            if (nbModemProtocolStr.Length > 1)
                             {
                                 nbModemProtocol = APNProtocol.iPv4v6;
                             }
@@ -251,7 +247,7 @@ namespace GSM_NBIoT_Module
                                 nbModemProtocol = APNProtocol.iPv4;
                             }
                         }
-                        else if (tmpNb[0] == '6')
+                        else if (nbModemProtocolStr[0] == '6')
                         {
                             nbModemProtocol = APNProtocol.iPv6;
                         }
@@ -259,18 +255,18 @@ namespace GSM_NBIoT_Module
                         nbModemApn = baseCntxParams["NBIOTAPN"];
                         if (nbModemApn.Length > 0)
                         {
-                            string tmpStrNb = nbModemApn.Substring(1, nbModemApn.Length - 2);
-                            nbModemApnByteArr = System.Text.Encoding.ASCII.GetBytes(tmpStrNb.Trim());
+                            string nbModemApnUnquoted = nbModemApn.Substring(1, nbModemApn.Length - 2);
+                            nbModemApnByteArr = System.Text.Encoding.ASCII.GetBytes(nbModemApnUnquoted.Trim());
                         }
 
-                        string tmpStrNbAuth = baseCntxParams["NBIOTAUTH"];
-                        if (tmpStrNbAuth.Length > 0)
+                        string nbModemAuthStr = baseCntxParams["NBIOTAUTH"];
+                        if (nbModemAuthStr.Length > 0)
                         {
                             // Uses the same length rule as the base context: 1 to 3 is PAP, 4 is
                             // CHAP, 5 or more is CHAP-or-PAP.
-                            if (tmpStrNbAuth.Length > 3)
+                            if (nbModemAuthStr.Length > 3)
                             {
-                                if (tmpStrNbAuth.Length > 4)
+                                if (nbModemAuthStr.Length > 4)
                                 {
                                     nbModemAuthMethod = AuthMethod.cHAPorPAP;
                                 }

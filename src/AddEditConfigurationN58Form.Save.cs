@@ -80,7 +80,7 @@ namespace GSM_NBIoT_Module
             }
 
             newConfName = ConfigNameTxtBx.Text.Trim();
-            ConfigurationFileStorage con = ConfigurationFileStorage.GetConfigurationFileStorageInstanse();
+            ConfigurationFileStorage configurationFileStorage = ConfigurationFileStorage.GetConfigurationFileStorageInstanse();
 
             try
             {
@@ -127,9 +127,9 @@ namespace GSM_NBIoT_Module
             {
                 try
                 {
-                    string s = domenNameTxtBox.Text.Trim();
-                    domenNamebyteArr = BytesConverter.IPv4ToBytes(s);
-                    domenName = s;
+                    string IPv4str = domenNameTxtBox.Text.Trim();
+                    domenNamebyteArr = BytesConverter.IPv4ToBytes(IPv4str);
+                    domenName = IPv4str;
                     selector = 1;
                 }
                 catch (Exception exc)
@@ -146,9 +146,9 @@ namespace GSM_NBIoT_Module
             {
                 try
                 {
-                    string s = domenNameTxtBox.Text.Trim();
-                    domenNamebyteArr = BytesConverter.IPv6ToBytes(s);
-                    domenName = s;
+                    string IPv6str = domenNameTxtBox.Text.Trim();
+                    domenNamebyteArr = BytesConverter.IPv6ToBytes(IPv6str);
+                    domenName = IPv6str;
                     selector = 2;
                 }
                 catch (Exception exc)
@@ -1089,18 +1089,18 @@ namespace GSM_NBIoT_Module
             // editing the opened configuration.
             if (!configuration.getName().Equals(newConfName) && !string.IsNullOrWhiteSpace(newConfName))
             {
-                if (con.getConfigurationFile(newConfName) != null)
+                if (configurationFileStorage.getConfigurationFile(newConfName) != null)
                 {
                     if (Flasher.YesOrNoDialog("Конфигурация с именем \"" + newConfName + "\" уже существует в списке конфигураций, заменить её параметры текущими?",
                                               "Замена конфигурации"))
                     {
                         // The stored configuration with the target name is removed. The
                         // configuration opened in this form is left as it was under its own name.
-                        con.removeConfigurateFileInStorage(con.getConfigurationFile(newConfName));
+                        configurationFileStorage.removeConfigurateFileInStorage(configurationFileStorage.getConfigurationFile(newConfName));
                         // A fresh object takes the target name's place in storage; the setters
                         // below fill it with the edited values.
                         configuration = new ConfigurationFW();
-                        con.addConfigurateFileInStorage(configuration);
+                        configurationFileStorage.addConfigurateFileInStorage(configuration);
                         // This object is already added, so the add before saving below must be
                         // skipped to avoid a second entry.
                         newConfiguration = false;
@@ -1184,7 +1184,7 @@ namespace GSM_NBIoT_Module
                         newConfig.setOP5NBIoTAuthUserName(NBIoTAuthUserName[5]);
                         newConfig.setOP5NBIoTAuthPassWord(NBIoTAuthPassWord[5]);
                         // Added before serializing so the saved store contains it.
-                        con.addConfigurateFileInStorage(newConfig);
+                        configurationFileStorage.addConfigurateFileInStorage(newConfig);
                         ConfigurationFileStorage.serializeConfigurationFileStorage();
                         // The name is passed to the frame before its list refresh, and the combo
                         // box elsewhere is refreshed too, so both lists show the new entry.
@@ -1281,7 +1281,7 @@ namespace GSM_NBIoT_Module
             configuration.setOP5NBIoTAuthPassWord(NBIoTAuthPassWord[5]);
             // Only a configuration that is not yet in storage is added here. Replaced and edited
             // ones are already in it, so adding them would duplicate the entry.
-            if (newConfiguration) { con.addConfigurateFileInStorage(configuration); }
+            if (newConfiguration) { configurationFileStorage.addConfigurateFileInStorage(configuration); }
             // Serialized once, after every setter, so the store is written with the complete set
             // of values.
             ConfigurationFileStorage.serializeConfigurationFileStorage();

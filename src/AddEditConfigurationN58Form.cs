@@ -132,23 +132,23 @@ namespace GSM_NBIoT_Module
                     // plain password rather than the stored form.
                     if (g4Cmd.Contains("AT+PASS"))
                     {
-                        // Only the first '=' splits the command. For "AT+PASS=abc", numSquals is
+                        // Only the first '=' splits the command. For "AT+PASS=abc", startOfPass is
                         // 7, so the value is "abc" and the prefix is "AT+PASS=". Without any '=',
-                        // numSquals is -1, so the whole command is treated as the value and the
+                        // startOfPass is -1, so the whole command is treated as the value and the
                         // prefix is empty.
-                        int numSquals = g4Cmd.IndexOf("=");
+                        int startOfPass = g4Cmd.IndexOf("=");
                         string password;
                         try
                         {
-                            password = Sha256.Decryption(g4Cmd.Substring(numSquals + 1), "ENCRYPTION_KEY_PLACEHOLDER");
+                            password = Sha256.Decryption(g4Cmd.Substring(startOfPass + 1), "ENCRYPTION_KEY_PLACEHOLDER");
                         }
                         catch (FormatException)
                         {
                             // A value that fails to decode is shown exactly as stored instead of
                             // aborting the load.
-                            password = g4Cmd.Substring(numSquals + 1);
+                            password = g4Cmd.Substring(startOfPass + 1);
                         }
-                        g4Cmd = g4Cmd.Substring(0, numSquals + 1) + password;
+                        g4Cmd = g4Cmd.Substring(0, startOfPass + 1) + password;
                     }
                     g4CommnadsdtGrdView.Rows.Add(new object[] { g4Cmd });
                 }
