@@ -264,25 +264,25 @@ namespace GSM_NBIoT_Module
                 NBIoTProtocolCmbBoxIndex[int.Parse((comboBox.Tag).ToString())] = comboBox.SelectedIndex;
             }
 
-            TextBox APN_domenName = NBIoTAPN_domenName;
+            TextBox NBIoTAPN_TxtBox = NBIoTAPN_domenName;
             ComboBox authCmbBox = NBIoTAuthMethodCmbBox;
             // Tags 1 to 5 select one operator's controls; any other Tag keeps the base NBIoT
             // controls.
             switch (int.Parse((comboBox.Tag).ToString()))
             {
-                case 1: APN_domenName = OP1NBIoTAPN_domenName;
+                case 1: NBIoTAPN_TxtBox = OP1NBIoTAPN_domenName;
                     authCmbBox = OP1NBIoTAuthMethodCmbBox;
                     break;
-                case 2: APN_domenName = OP2NBIoTAPN_domenName;
+                case 2: NBIoTAPN_TxtBox = OP2NBIoTAPN_domenName;
                     authCmbBox = OP2NBIoTAuthMethodCmbBox;
                     break;
-                case 3: APN_domenName = OP3NBIoTAPN_domenName;
+                case 3: NBIoTAPN_TxtBox = OP3NBIoTAPN_domenName;
                     authCmbBox = OP3NBIoTAuthMethodCmbBox;
                     break;
-                case 4: APN_domenName = OP4NBIoTAPN_domenName;
+                case 4: NBIoTAPN_TxtBox = OP4NBIoTAPN_domenName;
                     authCmbBox = OP4NBIoTAuthMethodCmbBox;
                     break;
-                case 5: APN_domenName = OP5NBIoTAPN_domenName;
+                case 5: NBIoTAPN_TxtBox = OP5NBIoTAPN_domenName;
                     authCmbBox = OP5NBIoTAuthMethodCmbBox;
                     break;
                 default:break;
@@ -291,9 +291,9 @@ namespace GSM_NBIoT_Module
 
             // Index 0 disables the APN field. It also resets the auth method to its first item and
             // locks it.
-            APN_domenName.Enabled = !(comboBox.SelectedIndex == 0 || comboBox.SelectedIndex == 2 || comboBox.SelectedIndex == 4);
+            NBIoTAPN_TxtBox.Enabled = !(comboBox.SelectedIndex == 0 || comboBox.SelectedIndex == 2 || comboBox.SelectedIndex == 4);
 
-            if (!APN_domenName.Enabled)
+            if (!NBIoTAPN_TxtBox.Enabled)
             {
                 authCmbBox.SelectedIndex = 0;
                 authCmbBox.Enabled = false;
@@ -402,29 +402,29 @@ namespace GSM_NBIoT_Module
             ComboBox comboBox = (ComboBox)sender;
 
             TextBox baseUserName_TxtBox = BaseUserName;
-            TextBox basePassword_txtBox = BasePassword;
+            TextBox basePassword_TxtBox = BasePassword;
             // Tags 1 to 5 pick one operator's login fields; any other Tag keeps the base ones.
             switch (int.Parse((comboBox.Tag).ToString()))
             {
                 case 1:
                     baseUserName_TxtBox = OP1BaseUserName;
-                    basePassword_txtBox = OP1BasePassword;
+                    basePassword_TxtBox = OP1BasePassword;
                     break;
                 case 2:
                     baseUserName_TxtBox = OP2BaseUserName;
-                    basePassword_txtBox = OP2BasePassword;
+                    basePassword_TxtBox = OP2BasePassword;
                     break;
                 case 3:
                     baseUserName_TxtBox = OP3BaseUserName;
-                    basePassword_txtBox = OP3BasePassword;
+                    basePassword_TxtBox = OP3BasePassword;
                     break;
                 case 4:
                     baseUserName_TxtBox = OP4BaseUserName;
-                    basePassword_txtBox = OP4BasePassword;
+                    basePassword_TxtBox = OP4BasePassword;
                     break;
                 case 5:
                     baseUserName_TxtBox = OP5BaseUserName;
-                    basePassword_txtBox = OP5BasePassword;
+                    basePassword_TxtBox = OP5BasePassword;
                     break;
                 default:
                     break;
@@ -432,7 +432,7 @@ namespace GSM_NBIoT_Module
 
             // Auth index 0 disables both login fields.
             baseUserName_TxtBox.Enabled = comboBox.SelectedIndex != 0;
-            basePassword_txtBox.Enabled = comboBox.SelectedIndex != 0;
+            basePassword_TxtBox.Enabled = comboBox.SelectedIndex != 0;
 
         }
         private void NBIoTAuthMethodCmbBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -553,12 +553,12 @@ namespace GSM_NBIoT_Module
             configurationScriptTxtBx.Clear();
             // Lines are split on '\n' only, and section headers are matched by exact equality, so
             // a line that kept a '\r' matches no case.
-            string[] temp = modemConfigScript.getScriptData().Split(new char[] { '\n' });
-            for (int i = 0; i < temp.Length; i++)
+            string[] lines = modemConfigScript.getScriptData().Split(new char[] { '\n' });
+            for (int i = 0; i < lines.Length; i++)
             {
-                if (!string.IsNullOrEmpty(temp[i]))
+                if (!string.IsNullOrEmpty(lines[i]))
                 {
-                    switch (temp[i])
+                    switch (lines[i])
                     {
                         case "Настройка пользовательских серверов":
                             {
@@ -566,13 +566,13 @@ namespace GSM_NBIoT_Module
                                 // The inner loops share i with the outer loop. When an inner loop
                                 // reaches the next section header it steps i back by one, so the
                                 // outer loop's i++ lands on that header and its case runs.
-                                for (i++; i < temp.Length; i++)
+                                for (i++; i < lines.Length; i++)
                                 {
-                                    if (String.IsNullOrEmpty(temp[i]))
+                                    if (String.IsNullOrEmpty(lines[i]))
                                     {
                                         break;
                                     }
-                                    if (temp[i].Equals("Параметры инициализации связи"))
+                                    if (lines[i].Equals("Параметры инициализации связи"))
                                     {
                                         i--;
                                         break;
@@ -583,7 +583,7 @@ namespace GSM_NBIoT_Module
                                     // optional DNS request field. "EMPTY" in the format field
                                     // means the server is not set, and then only the number is
                                     // read.
-                                    string[] serverParams = temp[i].Split(new char[] { ',' });
+                                    string[] serverParams = lines[i].Split(new char[] { ',' });
 
                                     if (serverParams[1].Contains("EMPTY"))
                                     {
@@ -614,7 +614,7 @@ namespace GSM_NBIoT_Module
                         case "Параметры инициализации связи":
                             {
                                 configurationScriptTxtBx.AppendText("2. Параметры инициализации связи" + Environment.NewLine);
-                                for (i++; i < temp.Length; i++)
+                                for (i++; i < lines.Length; i++)
                                 {
                                     string[] communication_init_params_1 = new string[]
                                         {"2.1. Периодичность инициации сеансов связи с серверами",
@@ -625,15 +625,15 @@ namespace GSM_NBIoT_Module
                                              "2.6. Время удержания сеанса связи при отсутствии обмена данными",
                                              "2.7. Время удержания вх. соединения при отсустсвии поступления данных от счетчика"
                                         };
-                                    if (temp[i].Equals("Настройки входящего соединения"))
+                                    if (lines[i].Equals("Настройки входящего соединения"))
                                     {
                                         i--;
                                         break;
                                     }
                                     // Only the part after the first '-' is shown as the value. "
                                     // :  :" is a blank time field and counts as not set.
-                                    string[] communication_init_params_1_temp = temp[i].Split(new char[] { '-' });
-                                    if (string.Equals(communication_init_params_1_temp[1], "  :  :") || String.IsNullOrEmpty(communication_init_params_1_temp[1]))
+                                    string[] lineParts = lines[i].Split(new char[] { '-' });
+                                    if (string.Equals(lineParts[1], "  :  :") || String.IsNullOrEmpty(lineParts[1]))
                                     {
                                         // The label index assumes the section 2 header is line 5
                                         // of the script data, so its values sit on lines 6 to 12.
@@ -644,7 +644,7 @@ namespace GSM_NBIoT_Module
                                     }
                                     else
                                     {
-                                        configurationScriptTxtBx.AppendText("\t" + communication_init_params_1[i - 6] + ":" + Environment.NewLine + "\t\t" + communication_init_params_1_temp[1] + Environment.NewLine);
+                                        configurationScriptTxtBx.AppendText("\t" + communication_init_params_1[i - 6] + ":" + Environment.NewLine + "\t\t" + lineParts[1] + Environment.NewLine);
                                     }
                                 }
                                 break;
@@ -652,7 +652,7 @@ namespace GSM_NBIoT_Module
                         case "Настройки входящего соединения":
                             {
                                 configurationScriptTxtBx.AppendText("3. Настройки входящего соединения" + Environment.NewLine);
-                                for (i++; i < temp.Length; i++)
+                                for (i++; i < lines.Length; i++)
                                 {
                                     string[] income_connection = new string[]
                                     {
@@ -660,13 +660,13 @@ namespace GSM_NBIoT_Module
                                             "3.2. Ключ перевода соединения из прозрачного режима в MOST",
                                             "3.3. Приоритет типа IP-адреса сервера",
                                     };
-                                    if (temp[i].Equals("Настройки предпочтения технологии радиодоступа"))
+                                    if (lines[i].Equals("Настройки предпочтения технологии радиодоступа"))
                                     {
                                         i--;
                                         break;
                                     }
-                                    string[] income_connection_temp = temp[i].Split(new char[] { '-' });
-                                    if (String.IsNullOrEmpty(income_connection_temp[1]))
+                                    string[] lineParts = lines[i].Split(new char[] { '-' });
+                                    if (String.IsNullOrEmpty(lineParts[1]))
                                     {
                                         // This uses the same fixed layout: section 3 values are
                                         // expected on lines 14 to 16, right after its header on
@@ -675,7 +675,7 @@ namespace GSM_NBIoT_Module
                                     }
                                     else
                                     {
-                                        configurationScriptTxtBx.AppendText("\t" + income_connection[i - 14] + ":" + Environment.NewLine + "\t\t" + income_connection_temp[1] + Environment.NewLine);
+                                        configurationScriptTxtBx.AppendText("\t" + income_connection[i - 14] + ":" + Environment.NewLine + "\t\t" + lineParts[1] + Environment.NewLine);
                                     }
                                 }
                                 break;
@@ -683,15 +683,15 @@ namespace GSM_NBIoT_Module
                         case "Настройки предпочтения технологии радиодоступа":
                             {
                                 configurationScriptTxtBx.AppendText("4. Настройки предпочтения радиодоступа" + Environment.NewLine);
-                                for (i++; i < temp.Length; i++)
+                                for (i++; i < lines.Length; i++)
                                 {
                                     string[] radio_technology_preference = new string[]
                                     {
                                             "4.1. Предпочтение технологии радиодоступа",
                                             "4.2. Предпочтение технологии радиодоступа из APN-строки"
                                     };
-                                    string[] radio_technology_preference_temp = temp[i].Split(new char[] { '-' });
-                                    if (String.IsNullOrEmpty(radio_technology_preference_temp[1]))
+                                    string[] lineParts = lines[i].Split(new char[] { '-' });
+                                    if (String.IsNullOrEmpty(lineParts[1]))
                                     {
                                         // Section 4 values are expected on lines 18 and 19. This
                                         // section has no closing header, so its loop reads every
@@ -700,7 +700,7 @@ namespace GSM_NBIoT_Module
                                     }
                                     else
                                     {
-                                        configurationScriptTxtBx.AppendText("\t" + radio_technology_preference[i - 18] + ":" + Environment.NewLine + "\t\t" + radio_technology_preference_temp[1] + Environment.NewLine);
+                                        configurationScriptTxtBx.AppendText("\t" + radio_technology_preference[i - 18] + ":" + Environment.NewLine + "\t\t" + lineParts[1] + Environment.NewLine);
                                     }
                                 }
                                 break;

@@ -28,7 +28,7 @@ namespace GSM_NBIoT_Module
         /// Created by a field initializer, so it already exists before InitializeComponent runs in
         /// the constructor.
         /// </summary>
-        private readonly System.Windows.Forms.ToolTip addEditConfToolTip = new System.Windows.Forms.ToolTip();
+        private readonly ToolTip addEditConfToolTip = new ToolTip();
 
         /// <summary>
         /// Six slots, one for each NBIoT protocol combo box: the default box plus OP1 to OP5.

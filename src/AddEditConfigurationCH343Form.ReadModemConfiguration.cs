@@ -15,8 +15,6 @@ namespace GSM_NBIoT_Module
         /// </summary>
         public ConfigurationFW readModemConfiguration(Form form = null)
         {
-            string name;
-
             int port;
 
             byte selector;
@@ -27,15 +25,13 @@ namespace GSM_NBIoT_Module
 
             List<string> commandList;
 
-            string configurationType;
-
             ConfigurationFW.BaseHostDNSReq dNSRequest = ConfigurationFW.BaseHostDNSReq.iPv4v6_v4Prio;
 
             view.ModemConfig modemConfig = new view.ModemConfig(
                 form, usrPasswordTxtBox.Text);        
             ConfigurationFW configurationFW = new ConfigurationFW();
             
-            int topPort;
+            int devicePort;
             try
             {
                 Dictionary<string, string> modemConfigDevice = modemConfig.getDeviceParams();
@@ -43,8 +39,7 @@ namespace GSM_NBIoT_Module
 
                 // The device port arrives with a "ZP" prefix, e.g. "ZP12" becomes 12. It decides
                 // below whether the context parameters are read at all.
-                topPort = Convert.ToInt32(modemConfigDevice["ZPORT"].Replace("ZP", ""));
-                name = "Last Saved Config";
+                devicePort = Convert.ToInt32(modemConfigDevice["ZPORT"].Replace("ZP", ""));
                 
                 port = Convert.ToInt32(modemConfigBase["PORT"]);
                 domenName = modemConfigBase["IP"];
@@ -106,10 +101,9 @@ namespace GSM_NBIoT_Module
                 }
                 // This command list is fixed and is not read from the modem.
                 commandList = new List<string> { "AT+CFUN=0", "AT+CFUN=1", "AT+CPSMS=0" };
-                configurationType = this.configurationType;
                 int serverPort = Convert.ToInt32(modemConfig.getDefaultServer()["PORT"]);
 
-                configurationFW.setName(name);
+                configurationFW.setName("Last Saved Config");
                 // Ports are narrowed to ushort after Convert.ToInt32. Non-numeric text throws into
                 // the catch below.
                 configurationFW.setPort((ushort)port);
@@ -145,7 +139,7 @@ namespace GSM_NBIoT_Module
 
             // Only a device port above 10 reads the APN and login block. Otherwise none of the APN
             // or auth setters run and configurationFW keeps its own values for them.
-            if (topPort > 10)
+            if (devicePort > 10)
             {
                 try
                 {
@@ -175,8 +169,8 @@ namespace GSM_NBIoT_Module
                     {
                         // The first and last characters are dropped, so a one-character value
                         // throws. APN names are also trimmed, but logins and passwords are not.
-                        string APN_NameToStr = APN_Name.Substring(1, APN_Name.Length - 2);
-                        APN_NameByteArr = System.Text.Encoding.ASCII.GetBytes(APN_NameToStr.Trim());
+                        string APN_NameUnquoted = APN_Name.Substring(1, APN_Name.Length - 2);
+                        APN_NameByteArr = System.Text.Encoding.ASCII.GetBytes(APN_NameUnquoted.Trim());
                     }
                         
                     string APN_Auth = modemConfigBasecontext["GSMAUTH"];
@@ -238,8 +232,8 @@ namespace GSM_NBIoT_Module
                         NBIoTAPN_Name = modemConfigBasecontext["NBIOTAPN"];
                         if (NBIoTAPN_Name.Length > 0)
                         {
-                            string str = NBIoTAPN_Name.Substring(1, NBIoTAPN_Name.Length - 2);
-                            NBIoTAPN_NameByteArr = System.Text.Encoding.ASCII.GetBytes(str.Trim());
+                            string NBIoTAPN_NameUnquoted = NBIoTAPN_Name.Substring(1, NBIoTAPN_Name.Length - 2);
+                            NBIoTAPN_NameByteArr = System.Text.Encoding.ASCII.GetBytes(NBIoTAPN_NameUnquoted.Trim());
                         }
 
                         string APN_AuthNBIOT = modemConfigBasecontext["NBIOTAUTH"];

@@ -25,7 +25,7 @@ namespace GSM_NBIoT_Module
 
             int Port;
 
-            byte sel_byte = 0;
+            byte selector = 0;
             string DomenName;
             byte[] DomenName_Byte;
 
@@ -127,13 +127,13 @@ namespace GSM_NBIoT_Module
                     // The selector is 0x01 for IPv4 and 0x02 for IPv6; a domain name leaves it at
                     // 0. It is saved next to DomenName_Byte and tells which of the three encodings
                     // that array holds.
-                    sel_byte = 0x01;
+                    selector = 0x01;
                 }
-                catch (Exception exs)
+                catch (Exception ex)
                 {
                     domenNameTxtBox.Focus();
                     domenNameTxtBox.SelectAll();
-                    Flasher.exceptionDialog(exs.Message);
+                    Flasher.exceptionDialog(ex.Message);
                     return;
                 }
             }
@@ -144,13 +144,13 @@ namespace GSM_NBIoT_Module
                     string IPv6str = domenNameTxtBox.Text.Trim();
                     DomenName_Byte = BytesConverter.IPv6ToBytes(IPv6str);
                     DomenName = IPv6str;
-                    sel_byte = 0x02;
+                    selector = 0x02;
                 }
-                catch (Exception exs)
+                catch (Exception ex)
                 {
                     domenNameTxtBox.Focus();
                     domenNameTxtBox.SelectAll();
-                    Flasher.exceptionDialog(exs.Message);
+                    Flasher.exceptionDialog(ex.Message);
                     return;
                 }
             }
@@ -187,19 +187,19 @@ namespace GSM_NBIoT_Module
                     {
                         if (dtCell.Value != null)
                         {
-                            string s = dtCell.Value.ToString();
-                            if (s.Contains("AT+PASS"))
+                            string command = dtCell.Value.ToString();
+                            if (command.Contains("AT+PASS"))
                             {
-                                int idx = s.IndexOf("=");
+                                int idx = command.IndexOf("=");
                                 // Only the text after the first '=' is replaced by the
                                 // Sha256.Encryption result; the prefix up to and including '=' is
                                 // kept. Example: "AT+PASS=1234" becomes "AT+PASS=" followed by the
                                 // encrypted form of "1234". If there is no '=', IndexOf returns
                                 // -1, so idx + 1 is 0, the prefix is empty and the whole cell text
                                 // is passed to Encryption.
-                                s = s.Substring(0, idx + 1) + Sha256.Encryption(s.Substring(idx + 1), "ENCRYPTION_KEY_PLACEHOLDER");
+                                command = command.Substring(0, idx + 1) + Sha256.Encryption(command.Substring(idx + 1), "ENCRYPTION_KEY_PLACEHOLDER");
                             }
-                            CommandsList.Add(s);
+                            CommandsList.Add(command);
                         }
                     }
                 }
@@ -1113,7 +1113,7 @@ namespace GSM_NBIoT_Module
                         // The new item is built only from the locals validated above; nothing in
                         // this branch writes to `configuration`.
                         ConfigurationFW ConfigurationItem = new ConfigurationFW(ConfigNamestr, (ushort)Port,
-                                                sel_byte, DomenName, DomenName_Byte,
+                                                selector, DomenName, DomenName_Byte,
                                                 pathToFW_MK_CH343txtBx.Text, pathToFW_OpenCPUTxtBx.Text, usrPassword,
                                                 CommandsList,
                                                 configurationType, modemConfigScript);
@@ -1125,20 +1125,20 @@ namespace GSM_NBIoT_Module
                         ConfigurationItem.setAPN_NameByteArr(APN_Name_Byte);
                         // The combo box index is cast straight to the enum, so the item order in
                         // the protocol lists must match the APNProtocol values.
-                        ConfigurationItem.setBaseProtocol((ConfigurationFW.APNProtocol)(byte)BaseProtocolCmbBoxIndex[0]);
+                        ConfigurationItem.setBaseProtocol((ConfigurationFW.APNProtocol)BaseProtocolCmbBoxIndex[0]);
                         ConfigurationItem.setNBIoTAPN_Name(NBIoTAPN_Name[0]);
                         ConfigurationItem.setNBIoTAPN_NameByteArr(NBIoTAPN_Name_Byte);
-                        ConfigurationItem.setNBIoTProtocol((ConfigurationFW.APNProtocol)(byte)NBIoTProtocolCmbBoxIndex[0]);
+                        ConfigurationItem.setNBIoTProtocol((ConfigurationFW.APNProtocol)NBIoTProtocolCmbBoxIndex[0]);
 
                         // The same direct cast applies here: the order of the auth method combo
                         // box items must match the AuthMethod values.
-                        ConfigurationItem.setBaseAuthMethod((ConfigurationFW.AuthMethod)(byte)BaseAuthMethodCmbBox.SelectedIndex);
+                        ConfigurationItem.setBaseAuthMethod((ConfigurationFW.AuthMethod)BaseAuthMethodCmbBox.SelectedIndex);
                         ConfigurationItem.setBaseAuthUserName(BaseAuthUserName[0]);
                         ConfigurationItem.setBaseAuthUserNameByteArr(BaseAuthUserName_byte);
                         ConfigurationItem.setBaseAuthPassWord(BaseAuthPassWord[0]);
                         ConfigurationItem.setBaseAuthPassWordByteArr(BaseAuthPassWord_byte);
 
-                        ConfigurationItem.setNBIoTAuthMethod((ConfigurationFW.AuthMethod)(byte)NBIoTAuthMethodCmbBox.SelectedIndex);
+                        ConfigurationItem.setNBIoTAuthMethod((ConfigurationFW.AuthMethod)NBIoTAuthMethodCmbBox.SelectedIndex);
                         ConfigurationItem.setNBIoTAuthUserName(NBIoTAuthUserName[0]);
                         ConfigurationItem.setNBIoTAuthUserNameByteArr(NBIoTAuthUserName_byte);
                         ConfigurationItem.setNBIoTAuthPassWord(NBIoTAuthPassWord[0]);
@@ -1222,7 +1222,7 @@ namespace GSM_NBIoT_Module
             configuration.setName(ConfigNamestr);
             configuration.setConfigurationType(configurationType);
             configuration.setPort((ushort)Port);
-            configuration.setSelector(sel_byte);
+            configuration.setSelector(selector);
             configuration.setDomenName(DomenName);
             configuration.setDomenNameByteArr(DomenName_Byte);
             configuration.setFwForMKName_CH343(pathToFW_MK_CH343txtBx.Text);
@@ -1240,18 +1240,18 @@ namespace GSM_NBIoT_Module
             configuration.setListenPort((ushort)ListenPortValue);
             configuration.setAPN_Name(APN_Name[0]);
             configuration.setAPN_NameByteArr(APN_Name_Byte);
-            configuration.setBaseProtocol((ConfigurationFW.APNProtocol)(byte)BaseProtocolCmbBoxIndex[0]);
+            configuration.setBaseProtocol((ConfigurationFW.APNProtocol)BaseProtocolCmbBoxIndex[0]);
             configuration.setNBIoTAPN_Name(NBIoTAPN_Name[0]);
             configuration.setNBIoTAPN_NameByteArr(NBIoTAPN_Name_Byte);
-            configuration.setNBIoTProtocol((ConfigurationFW.APNProtocol)(byte)NBIoTProtocolCmbBoxIndex[0]);
+            configuration.setNBIoTProtocol((ConfigurationFW.APNProtocol)NBIoTProtocolCmbBoxIndex[0]);
 
-            configuration.setBaseAuthMethod((ConfigurationFW.AuthMethod)(byte)BaseAuthMethodCmbBox.SelectedIndex);
+            configuration.setBaseAuthMethod((ConfigurationFW.AuthMethod)BaseAuthMethodCmbBox.SelectedIndex);
             configuration.setBaseAuthUserName(BaseAuthUserName[0]);
             configuration.setBaseAuthUserNameByteArr(BaseAuthUserName_byte);
             configuration.setBaseAuthPassWord(BaseAuthPassWord[0]);
             configuration.setBaseAuthPassWordByteArr(BaseAuthPassWord_byte);
 
-            configuration.setNBIoTAuthMethod((ConfigurationFW.AuthMethod)(byte)NBIoTAuthMethodCmbBox.SelectedIndex);
+            configuration.setNBIoTAuthMethod((ConfigurationFW.AuthMethod)NBIoTAuthMethodCmbBox.SelectedIndex);
             configuration.setNBIoTAuthUserName(NBIoTAuthUserName[0]);
             configuration.setNBIoTAuthUserNameByteArr(NBIoTAuthUserName_byte);
             configuration.setNBIoTAuthPassWord(NBIoTAuthPassWord[0]);

@@ -19,41 +19,41 @@ namespace GSM_NBIoT_Module
             InitializeComponent();
             // Enum.GetValues returns members sorted by underlying value, so item position matches
             // that value only when the values are contiguous from zero.
-            foreach (ConfigurationFW.BaseHostDNSReq elt in Enum.GetValues(typeof(ConfigurationFW.BaseHostDNSReq)))
+            foreach (ConfigurationFW.BaseHostDNSReq baseHostDNSReq in Enum.GetValues(typeof(ConfigurationFW.BaseHostDNSReq)))
             {
-                DefaultHostSettingsAttrCmbBox.Items.Add(elt.GetDescription());
+                DefaultHostSettingsAttrCmbBox.Items.Add(baseHostDNSReq.GetDescription());
             }
             // The default profile and all five operators share one protocol list. Their indexes
             // mean the same thing in every box, and the fixed index checks below depend on that.
-            foreach (ConfigurationFW.APNProtocol elt in Enum.GetValues(typeof(ConfigurationFW.APNProtocol)))
+            foreach (ConfigurationFW.APNProtocol apnProtocol in Enum.GetValues(typeof(ConfigurationFW.APNProtocol)))
             {
-                BaseProtocolCmbBox.Items.Add(elt.GetDescription());
-                NBIoTProtocolCmbBox.Items.Add(elt.GetDescription());
-                OP1BaseProtocolCmbBox.Items.Add(elt.GetDescription());
-                OP1NBIoTProtocolCmbBox.Items.Add(elt.GetDescription());
-                OP2BaseProtocolCmbBox.Items.Add(elt.GetDescription());
-                OP2NBIoTProtocolCmbBox.Items.Add(elt.GetDescription());
-                OP3BaseProtocolCmbBox.Items.Add(elt.GetDescription());
-                OP3NBIoTProtocolCmbBox.Items.Add(elt.GetDescription());
-                OP4BaseProtocolCmbBox.Items.Add(elt.GetDescription());
-                OP4NBIoTProtocolCmbBox.Items.Add(elt.GetDescription());
-                OP5BaseProtocolCmbBox.Items.Add(elt.GetDescription());
-                OP5NBIoTProtocolCmbBox.Items.Add(elt.GetDescription());
+                BaseProtocolCmbBox.Items.Add(apnProtocol.GetDescription());
+                NBIoTProtocolCmbBox.Items.Add(apnProtocol.GetDescription());
+                OP1BaseProtocolCmbBox.Items.Add(apnProtocol.GetDescription());
+                OP1NBIoTProtocolCmbBox.Items.Add(apnProtocol.GetDescription());
+                OP2BaseProtocolCmbBox.Items.Add(apnProtocol.GetDescription());
+                OP2NBIoTProtocolCmbBox.Items.Add(apnProtocol.GetDescription());
+                OP3BaseProtocolCmbBox.Items.Add(apnProtocol.GetDescription());
+                OP3NBIoTProtocolCmbBox.Items.Add(apnProtocol.GetDescription());
+                OP4BaseProtocolCmbBox.Items.Add(apnProtocol.GetDescription());
+                OP4NBIoTProtocolCmbBox.Items.Add(apnProtocol.GetDescription());
+                OP5BaseProtocolCmbBox.Items.Add(apnProtocol.GetDescription());
+                OP5NBIoTProtocolCmbBox.Items.Add(apnProtocol.GetDescription());
             }
-            foreach (ConfigurationFW.AuthMethod elt in Enum.GetValues(typeof(ConfigurationFW.AuthMethod)))
+            foreach (ConfigurationFW.AuthMethod authMethod in Enum.GetValues(typeof(ConfigurationFW.AuthMethod)))
             {
-                BaseAuthMethodCmbBox.Items.Add(elt.GetDescription());
-                NBIoTAuthMethodCmbBox.Items.Add(elt.GetDescription());
-                OP1BaseAuthMethodCmbBox.Items.Add(elt.GetDescription());
-                OP1NBIoTAuthMethodCmbBox.Items.Add(elt.GetDescription());
-                OP2BaseAuthMethodCmbBox.Items.Add(elt.GetDescription());
-                OP2NBIoTAuthMethodCmbBox.Items.Add(elt.GetDescription());
-                OP3BaseAuthMethodCmbBox.Items.Add(elt.GetDescription());
-                OP3NBIoTAuthMethodCmbBox.Items.Add(elt.GetDescription());
-                OP4BaseAuthMethodCmbBox.Items.Add(elt.GetDescription());
-                OP4NBIoTAuthMethodCmbBox.Items.Add(elt.GetDescription());
-                OP5BaseAuthMethodCmbBox.Items.Add(elt.GetDescription());
-                OP5NBIoTAuthMethodCmbBox.Items.Add(elt.GetDescription());
+                BaseAuthMethodCmbBox.Items.Add(authMethod.GetDescription());
+                NBIoTAuthMethodCmbBox.Items.Add(authMethod.GetDescription());
+                OP1BaseAuthMethodCmbBox.Items.Add(authMethod.GetDescription());
+                OP1NBIoTAuthMethodCmbBox.Items.Add(authMethod.GetDescription());
+                OP2BaseAuthMethodCmbBox.Items.Add(authMethod.GetDescription());
+                OP2NBIoTAuthMethodCmbBox.Items.Add(authMethod.GetDescription());
+                OP3BaseAuthMethodCmbBox.Items.Add(authMethod.GetDescription());
+                OP3NBIoTAuthMethodCmbBox.Items.Add(authMethod.GetDescription());
+                OP4BaseAuthMethodCmbBox.Items.Add(authMethod.GetDescription());
+                OP4NBIoTAuthMethodCmbBox.Items.Add(authMethod.GetDescription());
+                OP5BaseAuthMethodCmbBox.Items.Add(authMethod.GetDescription());
+                OP5NBIoTAuthMethodCmbBox.Items.Add(authMethod.GetDescription());
             }
             Text = header;
             this.newConfiguration = newConfiguration;
@@ -335,11 +335,11 @@ namespace GSM_NBIoT_Module
             addEditConfToolTip.ShowAlways = true;
 
             // Several commands can be entered at once, separated by ';'.
-            String s = "Возможен ввод сразу нескольких команд, используйте в качестве разделителя символ \";\"\n" +
+            String OpenCPUCommandAddingDesc = "Возможен ввод сразу нескольких команд, используйте в качестве разделителя символ \";\"\n" +
             "Примеры ввода:\n" +
             "AT+CGSN=0\n"+
             "AT+CGSN=0; AT+IPR=9600";
-            addEditConfToolTip.SetToolTip(addOpenCPUCommandBtn, s);
+            addEditConfToolTip.SetToolTip(addOpenCPUCommandBtn, OpenCPUCommandAddingDesc);
             // The quotes are part of the value, so an empty password is typed as "" and is not
             // left blank.
             addEditConfToolTip.SetToolTip(usrPasswordTxtBox, "Пароль пользователя должен иметь знак \" в начале и в конце, при этом он может быть пустым, тогда вводится \"\".\nПароль пользователя должен быть не более 8 символов");
