@@ -109,8 +109,8 @@ namespace GSM_NBIoT_Module.classes {
                         firmwareName = Path.GetFileName(file);
                         try
                         {
-                            System.Diagnostics.Stopwatch stopWatch2 = new System.Diagnostics.Stopwatch();
-                            stopWatch2.Start();
+                            System.Diagnostics.Stopwatch stopWatch = new System.Diagnostics.Stopwatch();
+                            stopWatch.Start();
 
                             flasher_ReflashProgressChanged(100);
 
@@ -122,8 +122,8 @@ namespace GSM_NBIoT_Module.classes {
 
                             flasher_ReflashProgressChanged(490);
 
-                            stopWatch2.Stop();
-                            addMessageInMainLog("Время перепрошивки микроконтроллера: " + Flasher.parseMlsInMMssMls(stopWatch2.ElapsedMilliseconds) + Environment.NewLine);
+                            stopWatch.Stop();
+                            addMessageInMainLog("Время перепрошивки микроконтроллера: " + Flasher.parseMlsInMMssMls(stopWatch.ElapsedMilliseconds) + Environment.NewLine);
                             // Stop after the first image that was written, so no second image
                             // overwrites it.
                             firmwareWritten = true;
